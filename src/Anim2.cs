@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 
-[System.Serializable]
 public class Anim2 : MonoBehaviour
 {
     public AudioClip chestSound;

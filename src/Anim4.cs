@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 
-[System.Serializable]
 public class Anim4 : MonoBehaviour
 {
     public AudioClip chestSound;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 
 
-[System.Serializable]
 public class AnimOver : MonoBehaviour
 {
     public AudioClip chestSound;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class AnimatorPickup : MonoBehaviour  
 {
     public Animator targetAnimator;

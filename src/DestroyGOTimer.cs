@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class DestroyGOTimer : MonoBehaviour
 {
     public float timer = 10;

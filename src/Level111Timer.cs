@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class Level111Timer : MonoBehaviour
 {
     public float timer = 10;

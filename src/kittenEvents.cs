@@ -5,7 +5,6 @@ using System;
 /// While C or M is held, Play runs every frame. Both states share layer 1, so holding both lets
 /// Meow stop Ithcing.
 /// </summary>
-[System.Serializable]
 public class kittenEvents : MonoBehaviour
 {
     //set up the animation states

@@ -4,7 +4,6 @@ using System;
 /// <summary>
 /// The Animation component needs a state named kittAll_Meow, or the lookup in Start fails.
 /// </summary>
-[System.Serializable]
 public class kittenMeow : MonoBehaviour
 {
 
